@@ -189,7 +189,7 @@ namespace Auto_Export
             // that subfolder's Resources. Adding a version means adding all three here and in
             // DeleteFiles.
             string[] directories = {
-                     @"C:\\TelleRex Tools\\Auto_Export",
+                     "C:\\TelleRex Tools\\Auto_Export",
                     roamingPath + "\\Autodesk\\Revit\\Addins\\2022",//22
                     roamingPath + "\\Autodesk\\Revit\\Addins\\2023",//23
                     roamingPath + "\\Autodesk\\Revit\\Addins\\2024",//24
@@ -572,7 +572,7 @@ namespace Auto_Export
             List<string> bim = new List<string>();// tools folder for the json and text files
             List<string> Auto_Export = new List<string>();// Auto Export folders
             string[] directories = {
-              @"C:\\TelleRex Tools\\Auto_Export",
+              "C:\\TelleRex Tools\\Auto_Export",
                     roamingPath + "\\Autodesk\\Revit\\Addins\\2022",//22
                     roamingPath + "\\Autodesk\\Revit\\Addins\\2023",//23
                     roamingPath + "\\Autodesk\\Revit\\Addins\\2024",//24

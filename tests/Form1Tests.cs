@@ -74,6 +74,8 @@ namespace Auto_Export.Tests
 
         private IEnumerable<string> InstalledFiles()
         {
+            yield return Path.Combine(root, "C:\\TelleRex Tools\\Auto_Export", "API_Auto_Export.json");
+            yield return Path.Combine(root, "C:\\TelleRex Tools\\Auto_Export", "Export_client_secret.json");
             foreach (var version in Versions)
             {
                 yield return Path.Combine(Addins(version), "Export.addin");
