@@ -593,6 +593,9 @@ namespace Auto_Export
 
             #endregion
 
+            // Set when a folder, or any dll or addin, is absent where Install puts it. It is
+            // reported once after the loop, not per file.
+            bool cds = false;
             foreach (string directory in directories)
             {
                 try
@@ -600,24 +603,8 @@ namespace Auto_Export
                     // Check if the directory exists
                     if (!Directory.Exists(directory))
                     {
-                        Directory.CreateDirectory(directory);
-                        // Check if the directory is a "Resources" folder
-                        if (directory.Contains("Resources"))
-                        {
-                            jan.Add(directory); // Resources folder handling
-                        }
-                        else if (directory.Contains("TelleRex Tools\\Auto_Export"))
-                        {
-                            bim.Add(directory); // TelleRex Tools folder handling
-                        }
-                        else if (directory.Contains("Auto Export"))
-                        {
-                            Auto_Export.Add(directory); // Auto Export folder handling
-                        }
-                        else
-                        {
-                            paths.Add(directory); // Other folder handling
-                        }
+                        // An absent folder holds nothing to remove and is not created here.
+                        cds = true;
                     }
                     else if (directory.Contains("Resources"))
                     {
@@ -647,9 +634,6 @@ namespace Auto_Export
 
 
 
-            // Set when any dll or addin is absent from a folder it is expected in. It is reported
-            // once after the loop, not per file.
-            bool cds = false;
             try
             {
                 for (int i = 0; i < dllFiles.Count; i++)
@@ -668,7 +652,8 @@ namespace Auto_Export
                             {
                                 string fileName = Path.GetFileName(file);
                                 string destinationFile = Path.Combine(path, fileName);
-                                if (!System.IO.File.Exists(destinationFile))
+                                // A 2025 name is installed under the common name, which its own entry checks.
+                                if (!System.IO.File.Exists(destinationFile) && !fileName.Contains("2025"))
                                 {
                                     cds = true;
                                 }
@@ -694,7 +679,8 @@ namespace Auto_Export
                             {
                                 string fileName = Path.GetFileName(file);
                                 string destinationFile = Path.Combine(path, fileName);
-                                if (!System.IO.File.Exists(destinationFile))
+                                // A 2025 name is installed under the common name, which its own entry checks.
+                                if (!System.IO.File.Exists(destinationFile) && !fileName.Contains("2025"))
                                 {
                                     cds = true;
                                 }

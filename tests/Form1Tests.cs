@@ -135,7 +135,7 @@ namespace Auto_Export.Tests
             {
                 form.Show();
                 ClickClosingMessageBoxes(form, "Start");
-                ClickClosingMessageBoxes(form, "uninstall");
+                Assert.Equal(0, ClickClosingMessageBoxes(form, "uninstall"));
                 Assert.Equal("Uninstallation Successfully Completed", Find<Label>(form, "Installation_R").Text);
             }
             Assert.All(InstalledFiles(), file => Assert.False(File.Exists(file), file));
