@@ -181,9 +181,9 @@ namespace Auto_Export
             string roamingPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData); // get the roaming application data path
             #region Folder locations are defined according to the versions and programs
             List<string> paths = new List<string>();
-            List<string> bim = new List<string>();// tools folder for the json and text files
+            List<string> toolsFolders = new List<string>();// tools folder for the json and text files
             List<string> Auto_Export = new List<string>();// Auto Export folders for the dll files
-            List<string> jan = new List<string>();// Resources folders for the other files
+            List<string> resourceFolders = new List<string>();// Resources folders for the other files
 
             // Each version appears three times: the addin folder, its Auto Export subfolder and
             // that subfolder's Resources. Adding a version means adding all three here and in
@@ -227,11 +227,11 @@ namespace Auto_Export
                         // Check if the directory is a "Resources" folder
                         if (directory.Contains("Resources"))
                         {
-                            jan.Add(directory); // Resources folder handling
+                            resourceFolders.Add(directory); // Resources folder handling
                         }
                         else if (directory.Contains("TelleRex Tools\\Auto_Export"))
                         {
-                            bim.Add(directory); // TelleRex Tools folder handling
+                            toolsFolders.Add(directory); // TelleRex Tools folder handling
                         }
                         else if (directory.Contains("Auto Export"))
                         {
@@ -246,14 +246,14 @@ namespace Auto_Export
                     else if (directory.Contains("Resources"))
                     {
 
-                        jan.Add(directory); // Resources folder handling
+                        resourceFolders.Add(directory); // Resources folder handling
                     }
 
 
 
                     else if (directory.Contains("TelleRex Tools\\Auto_Export"))
                     {
-                        bim.Add(directory); // TelleRex Tools folder handling
+                        toolsFolders.Add(directory); // TelleRex Tools folder handling
                     }
 
                     else if (directory.Contains("Auto Export"))
@@ -403,7 +403,7 @@ namespace Auto_Export
                     else if (fileName.EndsWith(".json") || fileName.EndsWith(".txt"))
                     {
                         // Copy JSON and text files to the tools folder
-                        foreach (var path in bim)
+                        foreach (var path in toolsFolders)
                         {
                             try
                             {
@@ -419,7 +419,7 @@ namespace Auto_Export
                     else
                     {
                         // Copy images and other resources to the Resources directories
-                        foreach (var path in jan)
+                        foreach (var path in resourceFolders)
                         {
                             try
                             {
@@ -568,8 +568,8 @@ namespace Auto_Export
             #region Folder locations are defined according to the versions and programs
 
             List<string> paths = new List<string>();
-            List<string> jan = new List<string>();// Resources folders
-            List<string> bim = new List<string>();// tools folder for the json and text files
+            List<string> resourceFolders = new List<string>();// Resources folders
+            List<string> toolsFolders = new List<string>();// tools folder for the json and text files
             List<string> Auto_Export = new List<string>();// Auto Export folders
             string[] directories = {
               "C:\\TelleRex Tools\\Auto_Export",
@@ -608,12 +608,12 @@ namespace Auto_Export
                     }
                     else if (directory.Contains("Resources"))
                     {
-                        jan.Add(directory); // Resources folder handling
+                        resourceFolders.Add(directory); // Resources folder handling
                     }
 
                     else if (directory.Contains("TelleRex Tools\\Auto_Export"))
                     {
-                        bim.Add(directory); // TelleRex Tools folder handling
+                        toolsFolders.Add(directory); // TelleRex Tools folder handling
                     }
                     
                     else if (directory.Contains("Auto Export"))
@@ -698,7 +698,7 @@ namespace Auto_Export
 
                         // There is no Exists check in this branch or the next, so files missing
                         // here do not set cds.
-                        foreach (var path in bim)
+                        foreach (var path in toolsFolders)
                         {
                             try
                             {
@@ -716,7 +716,7 @@ namespace Auto_Export
                     else
                     {
 
-                        foreach (var path in jan)
+                        foreach (var path in resourceFolders)
                         {
                             try
                             {
