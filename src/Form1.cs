@@ -595,7 +595,7 @@ namespace Auto_Export
 
             // Set when a folder, or any dll or addin, is absent where Install puts it. It is
             // reported once after the loop, not per file.
-            bool cds = false;
+            bool notInstalled = false;
             foreach (string directory in directories)
             {
                 try
@@ -604,7 +604,7 @@ namespace Auto_Export
                     if (!Directory.Exists(directory))
                     {
                         // An absent folder holds nothing to remove and is not created here.
-                        cds = true;
+                        notInstalled = true;
                     }
                     else if (directory.Contains("Resources"))
                     {
@@ -655,7 +655,7 @@ namespace Auto_Export
                                 // A 2025 name is installed under the common name, which its own entry checks.
                                 if (!System.IO.File.Exists(destinationFile) && !fileName.Contains("2025"))
                                 {
-                                    cds = true;
+                                    notInstalled = true;
                                 }
                                 // File.Delete does not throw for a missing file, so the Exists
                                 // check above is the only place a missing file is noticed.
@@ -682,7 +682,7 @@ namespace Auto_Export
                                 // A 2025 name is installed under the common name, which its own entry checks.
                                 if (!System.IO.File.Exists(destinationFile) && !fileName.Contains("2025"))
                                 {
-                                    cds = true;
+                                    notInstalled = true;
                                 }
                                 System.IO.File.Delete(destinationFile);
                             }
@@ -697,7 +697,7 @@ namespace Auto_Export
                     {
 
                         // There is no Exists check in this branch or the next, so files missing
-                        // here do not set cds.
+                        // here do not set notInstalled.
                         foreach (var path in toolsFolders)
                         {
                             try
@@ -741,7 +741,7 @@ namespace Auto_Export
                 System.Windows.Forms.MessageBox.Show("\"You would like to uninstall the app, but You haven't installed it yet.\"");
             }
 
-            if (cds == true)
+            if (notInstalled == true)
             {
                 System.Windows.Forms.MessageBox.Show("\"You would like to uninstall the app, but You haven't installed it yet.2\"");
             }
