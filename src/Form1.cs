@@ -530,7 +530,6 @@ namespace Auto_Export
             {
                 // Extract and save the DLL
                 var outputFileName = Path.GetFileName(resourceName).Replace("Auto_Export.EmResources.", "");
-                var outputPath = Path.Combine(outputDirectory, outputFileName);
                 // Save the extracted resource to the output directory
                 ExtractResource(resourceName, outputDirectory);
 
@@ -562,8 +561,6 @@ namespace Auto_Export
         private void DeleteFiles(List<string> dllFiles)
         {
             string roamingPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string computerName = System.Security.Principal.WindowsIdentity.GetCurrent().Name.Split('\\').First();
-            string userName = Environment.UserName;
 
             #region Folder locations are defined according to the versions and programs
 
@@ -745,7 +742,6 @@ namespace Auto_Export
             {
                 System.Windows.Forms.MessageBox.Show("\"You would like to uninstall the app, but You haven't installed it yet.2\"");
             }
-            ;
         }
     }
 }
